@@ -32,9 +32,8 @@ public class GameHud : MonoBehaviour
         textmesh2.text = burn_manager.killed.ToString("f0");
 		
         // 初始化HP吧
-        var x = Character.cha_hp / 3;
         var s = hp_bar.transform.localScale;
-        s.x = x;
+        s.x = Character.cha_hp / 3;
         hp_bar.transform.localScale = s;
     }
 	
@@ -76,9 +75,8 @@ public class GameHud : MonoBehaviour
         textmesh2.text = burn_manager.killed.ToString("f0");
 		
         // 顯示HP吧
-        var x = Character.cha_hp / 3;
         var s = hp_bar.transform.localScale;
-        s.x = x;
+        s.x = Character.cha_hp / 3;
         hp_bar.transform.localScale = s;
     }
 	
